@@ -86,7 +86,7 @@ namespace VVVV.Nodes
 		/// uniform scale, then translation; reordering the factors moves or skews the object.
 		/// </summary>
 		public Matrix4x4 getMatrix(){
-			return VMath.Translate(transX, transY, transZ) * VMath.Scale(scale, scale, scale) * VMath.Rotate(0, rotate, 0);
+			return VMath.Rotate(0, rotate, 0) * VMath.Scale(scale, scale, scale) * VMath.Translate(transX, transY, transZ);
 		}
 	}
 }
