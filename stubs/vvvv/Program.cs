@@ -44,10 +44,8 @@ namespace VVVV.Host
 					host.Frame(null);
 			};
 			timer.Start();
+			// Closing the window disposes the node inside it.
 			Application.Run(window);
-			IDisposable node = host.Node as IDisposable;
-			if (node != null)
-				node.Dispose();
 		}
 	}
 }
