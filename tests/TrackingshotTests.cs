@@ -132,15 +132,15 @@ namespace VVVV.Nodes.Tests
 		[InlineData("Track 1 Play Frames", "progressBarTrack1Play")]
 		[InlineData("Track 2 Play Frames", "progressBarTrack2Play")]
 		[InlineData("Track 3 Play Frames", "progressBarTrack3Play")]
-		public void FramesDriveTheProgressBarsAndAValueOutOfRangeIsReported(string Pin, string Bar)
+		public void FramesDriveTheProgressBarsAndAValueOutOfRangeIsHeldAtTheBarsEnds(string Pin, string Bar)
 		{
 			FHost.Frame(Pin + " = 500.9");
 			Assert.Equal(500, Find<ProgressBar>(Bar).Value);
-			FHost.Frame(Pin + " = 1024");
-			Assert.Contains("Error: ", FLog.ToString());
-			Assert.Equal(500, Find<ProgressBar>(Bar).Value);
-			FHost.Frame(Pin + " = 0");
+			FHost.Frame(Pin + " = 1500");
+			Assert.Equal(1023, Find<ProgressBar>(Bar).Value);
+			FHost.Frame(Pin + " = -3");
 			Assert.Equal(0, Find<ProgressBar>(Bar).Value);
+			Assert.DoesNotContain("Error: ", FLog.ToString());
 		}
 		
 		[Fact]

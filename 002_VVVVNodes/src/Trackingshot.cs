@@ -754,6 +754,7 @@ namespace VVVV.Nodes
 				// Uses FHost, so this needs SetPluginHost to have run before the control is
 				// disposed.
 				FHost.Log(TLogType.Debug, "PluginGUITemplate is being deleted");
+				base.Dispose(disposing);
 			}
 			FDisposed = true;
 		}
@@ -858,39 +859,39 @@ namespace VVVV.Nodes
 			// frame.
 			if(FTrack0FramesInput.PinIsChanged){
 				FTrack0FramesInput.GetValue(0, out bufFrame);
-				// The cast truncates toward zero, so 12.9 shows as 12 and -0.5 as 0.
-				// ProgressBar.Value throws ArgumentOutOfRangeException for anything outside
-				// 0..1023, such as 1024 or -1.
-				progressBarTrack0.Value = (int)bufFrame;	
+				// The cast truncates toward zero, so 12.9 shows as 12 and -0.5 as 0. Values
+				// outside the bar's 0..1023 are held at its ends, as ProgressBar.Value throws
+				// ArgumentOutOfRangeException for them.
+				progressBarTrack0.Value = (int)Math.Max(progressBarTrack0.Minimum, Math.Min(progressBarTrack0.Maximum, bufFrame));	
 			}
 			if(FTrack1FramesInput.PinIsChanged){
 				FTrack1FramesInput.GetValue(0, out bufFrame);
-				progressBarTrack1.Value = (int)bufFrame;	
+				progressBarTrack1.Value = (int)Math.Max(progressBarTrack1.Minimum, Math.Min(progressBarTrack1.Maximum, bufFrame));	
 			}
 			if(FTrack2FramesInput.PinIsChanged){
 				FTrack2FramesInput.GetValue(0, out bufFrame);
-				progressBarTrack2.Value = (int)bufFrame;	
+				progressBarTrack2.Value = (int)Math.Max(progressBarTrack2.Minimum, Math.Min(progressBarTrack2.Maximum, bufFrame));	
 			}
 			if(FTrack3FramesInput.PinIsChanged){
 				FTrack3FramesInput.GetValue(0, out bufFrame);
-				progressBarTrack3.Value = (int)bufFrame;	
+				progressBarTrack3.Value = (int)Math.Max(progressBarTrack3.Minimum, Math.Min(progressBarTrack3.Maximum, bufFrame));	
 			}
 			
 			
 			
-			// Same rule for the play position bars: same 0..1023 range, same truncation.
+			// Same rule for the play position bars: same 0..1023 range, same truncation and holding.
 			if(FTrack0PlayFramesInput.PinIsChanged){
 				FTrack0PlayFramesInput.GetValue(0, out bufFrame);
-				progressBarTrack0Play.Value = (int)bufFrame;			
+				progressBarTrack0Play.Value = (int)Math.Max(progressBarTrack0Play.Minimum, Math.Min(progressBarTrack0Play.Maximum, bufFrame));			
 			}if(FTrack1PlayFramesInput.PinIsChanged){
 				FTrack1PlayFramesInput.GetValue(0, out bufFrame);
-				progressBarTrack1Play.Value = (int)bufFrame;			
+				progressBarTrack1Play.Value = (int)Math.Max(progressBarTrack1Play.Minimum, Math.Min(progressBarTrack1Play.Maximum, bufFrame));			
 			}if(FTrack2PlayFramesInput.PinIsChanged){
 				FTrack2PlayFramesInput.GetValue(0, out bufFrame);
-				progressBarTrack2Play.Value = (int)bufFrame;			
+				progressBarTrack2Play.Value = (int)Math.Max(progressBarTrack2Play.Minimum, Math.Min(progressBarTrack2Play.Maximum, bufFrame));			
 			}if(FTrack3PlayFramesInput.PinIsChanged){
 				FTrack3PlayFramesInput.GetValue(0, out bufFrame);
-				progressBarTrack3Play.Value = (int)bufFrame;			
+				progressBarTrack3Play.Value = (int)Math.Max(progressBarTrack3Play.Minimum, Math.Min(progressBarTrack3Play.Maximum, bufFrame));			
 			}
 			
 			// Forces a repaint every frame so the bar changes show without waiting for other
