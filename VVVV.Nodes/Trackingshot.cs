@@ -92,17 +92,17 @@ namespace VVVV.Nodes
 		#region designer code
 		private Panel trackPanel_0;
 		private Button buttonTrack0;
-		private Panel panel1;
+		private Panel trackFrame_1;
 		private Button button2;
-		private Panel panel2;
+		private Panel trackPanel_1;
 		private Button buttonTrack1;
-		private Panel panel3;
-		private Panel panel4;
-		private Panel panel5;
+		private Panel trackFrame_2;
+		private Panel trackInnerFrame_2;
+		private Panel trackPanel_2;
 		private Button buttonTrack2;
 		private Button button5;
 		private Button button4;
-		private Panel panel6;
+		private Panel trackPanel_3;
 		private Button buttonTrack3;
 		private Button buttonTrack0Play;
 		private Button buttonTrack0Record;
@@ -116,7 +116,7 @@ namespace VVVV.Nodes
 		private Button buttonTrack3Reset;
 		private Button buttonTrack3Record;
 		private Button buttonTrack3Play;
-		private Panel panel7;
+		private Panel controlPanel;
 		private Button buttonControl;
 		private Button buttonControlAltRec;
 		private Button buttonControlReset;
@@ -150,8 +150,8 @@ namespace VVVV.Nodes
 			this.buttonTrack0Record = new System.Windows.Forms.Button();
 			this.buttonTrack0Play = new System.Windows.Forms.Button();
 			this.buttonTrack0 = new System.Windows.Forms.Button();
-			this.panel1 = new System.Windows.Forms.Panel();
-			this.panel2 = new System.Windows.Forms.Panel();
+			this.trackFrame_1 = new System.Windows.Forms.Panel();
+			this.trackPanel_1 = new System.Windows.Forms.Panel();
 			this.progressBarTrack1Play = new System.Windows.Forms.ProgressBar();
 			this.progressBarTrack1 = new System.Windows.Forms.ProgressBar();
 			this.buttonTrack1Reset = new System.Windows.Forms.Button();
@@ -159,9 +159,9 @@ namespace VVVV.Nodes
 			this.buttonTrack1Play = new System.Windows.Forms.Button();
 			this.buttonTrack1 = new System.Windows.Forms.Button();
 			this.button2 = new System.Windows.Forms.Button();
-			this.panel3 = new System.Windows.Forms.Panel();
-			this.panel4 = new System.Windows.Forms.Panel();
-			this.panel5 = new System.Windows.Forms.Panel();
+			this.trackFrame_2 = new System.Windows.Forms.Panel();
+			this.trackInnerFrame_2 = new System.Windows.Forms.Panel();
+			this.trackPanel_2 = new System.Windows.Forms.Panel();
 			this.progressBarTrack2Play = new System.Windows.Forms.ProgressBar();
 			this.buttonTrack2Reset = new System.Windows.Forms.Button();
 			this.progressBarTrack2 = new System.Windows.Forms.ProgressBar();
@@ -170,25 +170,25 @@ namespace VVVV.Nodes
 			this.buttonTrack2 = new System.Windows.Forms.Button();
 			this.button5 = new System.Windows.Forms.Button();
 			this.button4 = new System.Windows.Forms.Button();
-			this.panel6 = new System.Windows.Forms.Panel();
+			this.trackPanel_3 = new System.Windows.Forms.Panel();
 			this.progressBarTrack3Play = new System.Windows.Forms.ProgressBar();
 			this.progressBarTrack3 = new System.Windows.Forms.ProgressBar();
 			this.buttonTrack3Reset = new System.Windows.Forms.Button();
 			this.buttonTrack3Record = new System.Windows.Forms.Button();
 			this.buttonTrack3Play = new System.Windows.Forms.Button();
 			this.buttonTrack3 = new System.Windows.Forms.Button();
-			this.panel7 = new System.Windows.Forms.Panel();
+			this.controlPanel = new System.Windows.Forms.Panel();
 			this.buttonControlAltRec = new System.Windows.Forms.Button();
 			this.buttonControlReset = new System.Windows.Forms.Button();
 			this.buttonControl = new System.Windows.Forms.Button();
 			this.trackPanel_0.SuspendLayout();
-			this.panel1.SuspendLayout();
-			this.panel2.SuspendLayout();
-			this.panel3.SuspendLayout();
-			this.panel4.SuspendLayout();
-			this.panel5.SuspendLayout();
-			this.panel6.SuspendLayout();
-			this.panel7.SuspendLayout();
+			this.trackFrame_1.SuspendLayout();
+			this.trackPanel_1.SuspendLayout();
+			this.trackFrame_2.SuspendLayout();
+			this.trackInnerFrame_2.SuspendLayout();
+			this.trackPanel_2.SuspendLayout();
+			this.trackPanel_3.SuspendLayout();
+			this.controlPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// trackPanel_0
@@ -280,31 +280,31 @@ namespace VVVV.Nodes
 			this.buttonTrack0.UseVisualStyleBackColor = false;
 			this.buttonTrack0.Click += new System.EventHandler(this.buttonTrack0_Click);
 			// 
-			// panel1
+			// trackFrame_1
 			// 
-			this.panel1.BackColor = System.Drawing.Color.LightGray;
-			this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.panel1.Controls.Add(this.panel2);
-			this.panel1.Controls.Add(this.button2);
-			this.panel1.Location = new System.Drawing.Point(3, 180);
-			this.panel1.Name = "panel1";
-			this.panel1.Size = new System.Drawing.Size(649, 29);
-			this.panel1.TabIndex = 2;
+			this.trackFrame_1.BackColor = System.Drawing.Color.LightGray;
+			this.trackFrame_1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.trackFrame_1.Controls.Add(this.trackPanel_1);
+			this.trackFrame_1.Controls.Add(this.button2);
+			this.trackFrame_1.Location = new System.Drawing.Point(3, 180);
+			this.trackFrame_1.Name = "trackFrame_1";
+			this.trackFrame_1.Size = new System.Drawing.Size(649, 29);
+			this.trackFrame_1.TabIndex = 2;
 			// 
-			// panel2
+			// trackPanel_1
 			// 
-			this.panel2.BackColor = System.Drawing.Color.Gray;
-			this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.panel2.Controls.Add(this.progressBarTrack1Play);
-			this.panel2.Controls.Add(this.progressBarTrack1);
-			this.panel2.Controls.Add(this.buttonTrack1Reset);
-			this.panel2.Controls.Add(this.buttonTrack1Record);
-			this.panel2.Controls.Add(this.buttonTrack1Play);
-			this.panel2.Controls.Add(this.buttonTrack1);
-			this.panel2.Location = new System.Drawing.Point(-1, -1);
-			this.panel2.Name = "panel2";
-			this.panel2.Size = new System.Drawing.Size(649, 29);
-			this.panel2.TabIndex = 2;
+			this.trackPanel_1.BackColor = System.Drawing.Color.Gray;
+			this.trackPanel_1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.trackPanel_1.Controls.Add(this.progressBarTrack1Play);
+			this.trackPanel_1.Controls.Add(this.progressBarTrack1);
+			this.trackPanel_1.Controls.Add(this.buttonTrack1Reset);
+			this.trackPanel_1.Controls.Add(this.buttonTrack1Record);
+			this.trackPanel_1.Controls.Add(this.buttonTrack1Play);
+			this.trackPanel_1.Controls.Add(this.buttonTrack1);
+			this.trackPanel_1.Location = new System.Drawing.Point(-1, -1);
+			this.trackPanel_1.Name = "trackPanel_1";
+			this.trackPanel_1.Size = new System.Drawing.Size(649, 29);
+			this.trackPanel_1.TabIndex = 2;
 			// 
 			// progressBarTrack1Play
 			// 
@@ -389,42 +389,42 @@ namespace VVVV.Nodes
 			this.button2.Size = new System.Drawing.Size(75, 23);
 			this.button2.TabIndex = 3;
 			// 
-			// panel3
+			// trackFrame_2
 			// 
-			this.panel3.BackColor = System.Drawing.Color.LightGray;
-			this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.panel3.Controls.Add(this.panel4);
-			this.panel3.Controls.Add(this.button4);
-			this.panel3.Location = new System.Drawing.Point(3, 215);
-			this.panel3.Name = "panel3";
-			this.panel3.Size = new System.Drawing.Size(649, 29);
-			this.panel3.TabIndex = 3;
+			this.trackFrame_2.BackColor = System.Drawing.Color.LightGray;
+			this.trackFrame_2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.trackFrame_2.Controls.Add(this.trackInnerFrame_2);
+			this.trackFrame_2.Controls.Add(this.button4);
+			this.trackFrame_2.Location = new System.Drawing.Point(3, 215);
+			this.trackFrame_2.Name = "trackFrame_2";
+			this.trackFrame_2.Size = new System.Drawing.Size(649, 29);
+			this.trackFrame_2.TabIndex = 3;
 			// 
-			// panel4
+			// trackInnerFrame_2
 			// 
-			this.panel4.BackColor = System.Drawing.Color.LightGray;
-			this.panel4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.panel4.Controls.Add(this.panel5);
-			this.panel4.Controls.Add(this.button5);
-			this.panel4.Location = new System.Drawing.Point(-1, -1);
-			this.panel4.Name = "panel4";
-			this.panel4.Size = new System.Drawing.Size(649, 29);
-			this.panel4.TabIndex = 3;
+			this.trackInnerFrame_2.BackColor = System.Drawing.Color.LightGray;
+			this.trackInnerFrame_2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.trackInnerFrame_2.Controls.Add(this.trackPanel_2);
+			this.trackInnerFrame_2.Controls.Add(this.button5);
+			this.trackInnerFrame_2.Location = new System.Drawing.Point(-1, -1);
+			this.trackInnerFrame_2.Name = "trackInnerFrame_2";
+			this.trackInnerFrame_2.Size = new System.Drawing.Size(649, 29);
+			this.trackInnerFrame_2.TabIndex = 3;
 			// 
-			// panel5
+			// trackPanel_2
 			// 
-			this.panel5.BackColor = System.Drawing.Color.Gray;
-			this.panel5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.panel5.Controls.Add(this.progressBarTrack2Play);
-			this.panel5.Controls.Add(this.buttonTrack2Reset);
-			this.panel5.Controls.Add(this.progressBarTrack2);
-			this.panel5.Controls.Add(this.buttonTrack2Record);
-			this.panel5.Controls.Add(this.buttonTrack2Play);
-			this.panel5.Controls.Add(this.buttonTrack2);
-			this.panel5.Location = new System.Drawing.Point(-1, -1);
-			this.panel5.Name = "panel5";
-			this.panel5.Size = new System.Drawing.Size(649, 29);
-			this.panel5.TabIndex = 4;
+			this.trackPanel_2.BackColor = System.Drawing.Color.Gray;
+			this.trackPanel_2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.trackPanel_2.Controls.Add(this.progressBarTrack2Play);
+			this.trackPanel_2.Controls.Add(this.buttonTrack2Reset);
+			this.trackPanel_2.Controls.Add(this.progressBarTrack2);
+			this.trackPanel_2.Controls.Add(this.buttonTrack2Record);
+			this.trackPanel_2.Controls.Add(this.buttonTrack2Play);
+			this.trackPanel_2.Controls.Add(this.buttonTrack2);
+			this.trackPanel_2.Location = new System.Drawing.Point(-1, -1);
+			this.trackPanel_2.Name = "trackPanel_2";
+			this.trackPanel_2.Size = new System.Drawing.Size(649, 29);
+			this.trackPanel_2.TabIndex = 4;
 			// 
 			// progressBarTrack2Play
 			// 
@@ -516,20 +516,20 @@ namespace VVVV.Nodes
 			this.button4.Size = new System.Drawing.Size(75, 23);
 			this.button4.TabIndex = 4;
 			// 
-			// panel6
+			// trackPanel_3
 			// 
-			this.panel6.BackColor = System.Drawing.Color.Gray;
-			this.panel6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.panel6.Controls.Add(this.progressBarTrack3Play);
-			this.panel6.Controls.Add(this.progressBarTrack3);
-			this.panel6.Controls.Add(this.buttonTrack3Reset);
-			this.panel6.Controls.Add(this.buttonTrack3Record);
-			this.panel6.Controls.Add(this.buttonTrack3Play);
-			this.panel6.Controls.Add(this.buttonTrack3);
-			this.panel6.Location = new System.Drawing.Point(3, 250);
-			this.panel6.Name = "panel6";
-			this.panel6.Size = new System.Drawing.Size(649, 29);
-			this.panel6.TabIndex = 5;
+			this.trackPanel_3.BackColor = System.Drawing.Color.Gray;
+			this.trackPanel_3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.trackPanel_3.Controls.Add(this.progressBarTrack3Play);
+			this.trackPanel_3.Controls.Add(this.progressBarTrack3);
+			this.trackPanel_3.Controls.Add(this.buttonTrack3Reset);
+			this.trackPanel_3.Controls.Add(this.buttonTrack3Record);
+			this.trackPanel_3.Controls.Add(this.buttonTrack3Play);
+			this.trackPanel_3.Controls.Add(this.buttonTrack3);
+			this.trackPanel_3.Location = new System.Drawing.Point(3, 250);
+			this.trackPanel_3.Name = "trackPanel_3";
+			this.trackPanel_3.Size = new System.Drawing.Size(649, 29);
+			this.trackPanel_3.TabIndex = 5;
 			// 
 			// progressBarTrack3Play
 			// 
@@ -607,17 +607,17 @@ namespace VVVV.Nodes
 			this.buttonTrack3.UseVisualStyleBackColor = false;
 			this.buttonTrack3.Click += new System.EventHandler(this.buttonTrack3_Click);
 			// 
-			// panel7
+			// controlPanel
 			// 
-			this.panel7.BackColor = System.Drawing.Color.Gray;
-			this.panel7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.panel7.Controls.Add(this.buttonControlAltRec);
-			this.panel7.Controls.Add(this.buttonControlReset);
-			this.panel7.Controls.Add(this.buttonControl);
-			this.panel7.Location = new System.Drawing.Point(3, 3);
-			this.panel7.Name = "panel7";
-			this.panel7.Size = new System.Drawing.Size(649, 136);
-			this.panel7.TabIndex = 8;
+			this.controlPanel.BackColor = System.Drawing.Color.Gray;
+			this.controlPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.controlPanel.Controls.Add(this.buttonControlAltRec);
+			this.controlPanel.Controls.Add(this.buttonControlReset);
+			this.controlPanel.Controls.Add(this.buttonControl);
+			this.controlPanel.Location = new System.Drawing.Point(3, 3);
+			this.controlPanel.Name = "controlPanel";
+			this.controlPanel.Size = new System.Drawing.Size(649, 136);
+			this.controlPanel.TabIndex = 8;
 			// 
 			// buttonControlAltRec
 			// 
@@ -664,23 +664,23 @@ namespace VVVV.Nodes
 			// Trackingshot
 			// 
 			this.BackColor = System.Drawing.Color.DimGray;
-			this.Controls.Add(this.panel7);
-			this.Controls.Add(this.panel6);
-			this.Controls.Add(this.panel3);
-			this.Controls.Add(this.panel1);
+			this.Controls.Add(this.controlPanel);
+			this.Controls.Add(this.trackPanel_3);
+			this.Controls.Add(this.trackFrame_2);
+			this.Controls.Add(this.trackFrame_1);
 			this.Controls.Add(this.trackPanel_0);
 			this.DoubleBuffered = true;
 			this.Name = "Trackingshot";
 			this.Size = new System.Drawing.Size(657, 284);
 			this.Load += new System.EventHandler(this.GUITemplatePlugin_Load);
 			this.trackPanel_0.ResumeLayout(false);
-			this.panel1.ResumeLayout(false);
-			this.panel2.ResumeLayout(false);
-			this.panel3.ResumeLayout(false);
-			this.panel4.ResumeLayout(false);
-			this.panel5.ResumeLayout(false);
-			this.panel6.ResumeLayout(false);
-			this.panel7.ResumeLayout(false);
+			this.trackFrame_1.ResumeLayout(false);
+			this.trackPanel_1.ResumeLayout(false);
+			this.trackFrame_2.ResumeLayout(false);
+			this.trackInnerFrame_2.ResumeLayout(false);
+			this.trackPanel_2.ResumeLayout(false);
+			this.trackPanel_3.ResumeLayout(false);
+			this.controlPanel.ResumeLayout(false);
 			this.ResumeLayout(false);
 			
 		}
