@@ -672,7 +672,7 @@ namespace VVVV.Nodes
 			this.DoubleBuffered = true;
 			this.Name = "Trackingshot";
 			this.Size = new System.Drawing.Size(657, 284);
-			this.Load += new System.EventHandler(this.GUITemplatePlugin_Load);
+			this.Load += new System.EventHandler(this.Trackingshot_Load);
 			this.trackPanel_0.ResumeLayout(false);
 			this.trackFrame_1.ResumeLayout(false);
 			this.trackPanel_1.ResumeLayout(false);
@@ -910,7 +910,7 @@ namespace VVVV.Nodes
 		#region mouse and key events
 		#endregion mouse and key events
 		
-		private void GUITemplatePlugin_Load(object sender, EventArgs e)
+		private void Trackingshot_Load(object sender, EventArgs e)
 		{
 			
 		}
